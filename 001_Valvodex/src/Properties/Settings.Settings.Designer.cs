@@ -12,5 +12,17 @@ namespace Valvodex.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("5900")]
+        public int Porta {
+            get {
+                return ((int)(this["Porta"]));
+            }
+            set {
+                this["Porta"] = value;
+            }
+        }
     }
 }
