@@ -289,7 +289,7 @@ namespace WmiWin32Class
         /// The unit text here is kilobytes, while the three block sizes around it are labelled in
         /// bytes.
         /// </summary>
-        public String MaxMediaSize() { return wmi2String(getAsUint64("MaxMediaSize")) + "in kilobytes (" + getCapacidade(getAsUint64("MaxMediaSize")) + ")"; }
+        public String MaxMediaSize() { return wmi2String(getAsUint64("MaxMediaSize")) + "in kilobytes (" + getCapacidade(getAsUint64("MaxMediaSize") * 1024) + ")"; }
         public String MediaLoaded() { return wmi2String(getAsBoolean("MediaLoaded")); }
         public String MediaType() { return wmi2String(getAsString("MediaType")); }
         public String MfrAssignedRevisionLevel() { return wmi2String(getAsString("MfrAssignedRevisionLevel")); }
@@ -305,7 +305,7 @@ namespace WmiWin32Class
         public String SCSILogicalUnit() { return wmi2String(getAsUint16("SCSILogicalUnit")); }
         public String SCSIPort() { return wmi2String(getAsUint16("SCSIPort")); }
         public String SCSITargetId() { return wmi2String(getAsUint16("SCSITargetId")); }
-        public String SerialNumber() { return wmi2String(getAsUint16("SerialNumber")); }
+        public String SerialNumber() { return wmi2String(getAsString("SerialNumber")); }
         public String Size() { return wmi2String(getAsUint64("Size")); }
         public String Status() { return wmi2String(getAsString("Status")); }
         public String StatusInfo() { return map2String(getAsUint16("StatusInfo"), getMap("StatusInfo")); }

@@ -45,8 +45,8 @@ namespace WmiWin32Class
             switch (typeWmi)
             {
                 case "AdminPasswordStatus":
-                    // AdminPasswordStatus, BootOptionOnLimit, BootOptionOnWatchDog and
-                    // ChassisBootupState are keyed from 1. DomainRole, FrontPanelResetStatus and
+                    // ChassisBootupState is keyed from 1. AdminPasswordStatus, BootOptionOnLimit,
+                    // BootOptionOnWatchDog, DomainRole, FrontPanelResetStatus and
                     // KeyboardPasswordStatus are keyed from 0, so the ranges are not
                     // interchangeable between tables.
                     return mapAdminPasswordStatus;
@@ -98,18 +98,18 @@ public void initializeMaps()
 {
 	// Table keys are boxed int values. A lookup only matches a key of the same boxed type and
 	// value, because Hashtable compares boxed keys with Equals.
-	mapAdminPasswordStatus[1] = "Disabled";
-	mapAdminPasswordStatus[2] = "Enabled";
-	mapAdminPasswordStatus[3] = "Not Implemented";
-	mapAdminPasswordStatus[4] = "Unknown";
-	mapBootOptionOnLimit[1] = "Reserved";
-	mapBootOptionOnLimit[2] = "Operating System";
-	mapBootOptionOnLimit[3] = "System Utilities";
-	mapBootOptionOnLimit[4] = "Do Not Reboot";
-	mapBootOptionOnWatchDog[1] = "Reserved";
-	mapBootOptionOnWatchDog[2] = "Operating System";
-	mapBootOptionOnWatchDog[3] = "System Utilities";
-	mapBootOptionOnWatchDog[4] = "Do Not Reboot";
+	mapAdminPasswordStatus[0] = "Disabled";
+	mapAdminPasswordStatus[1] = "Enabled";
+	mapAdminPasswordStatus[2] = "Not Implemented";
+	mapAdminPasswordStatus[3] = "Unknown";
+	mapBootOptionOnLimit[0] = "Reserved";
+	mapBootOptionOnLimit[1] = "Operating System";
+	mapBootOptionOnLimit[2] = "System Utilities";
+	mapBootOptionOnLimit[3] = "Do Not Reboot";
+	mapBootOptionOnWatchDog[0] = "Reserved";
+	mapBootOptionOnWatchDog[1] = "Operating System";
+	mapBootOptionOnWatchDog[2] = "System Utilities";
+	mapBootOptionOnWatchDog[3] = "Do Not Reboot";
 	mapChassisBootupState[1] = "Other";
 	mapChassisBootupState[2] = "Unknown";
 	mapChassisBootupState[3] = "Safes";
@@ -289,7 +289,7 @@ public void initializeMaps()
 
 	public string InitialLoadInfo()
 	{
-		return wmi2String(getAsString("InitialLoadInfo"));
+		return wmi2String(getAsArrayString("InitialLoadInfo"));
 	}
 
 	/// <summary>

@@ -185,12 +185,12 @@ namespace WmiWin32Class
         }
 
         /// <summary>
-        /// The unit text says kilobytes, while getCapacidade gets the same raw number as the block
-        /// sizes, which are in bytes.
+        /// The value is in kilobytes, so getCapacidade, which takes bytes like the block sizes,
+        /// gets it multiplied by 1024.
         /// </summary>
         public string MaxMediaSize()
         {
-            return wmi2String(getAsUint64("MaxMediaSize"))+" in kilobytes (" + getCapacidade(getAsUint64("MaxMediaSize")) + ")"; 
+            return wmi2String(getAsUint64("MaxMediaSize"))+" in kilobytes (" + getCapacidade(getAsUint64("MaxMediaSize") * 1024) + ")"; 
         }
 
         public string MediaLoaded()

@@ -255,9 +255,10 @@ namespace WmiWin32Class
 
         public string PasswordAge()
         {
-            // PasswordAge goes through the datetime reader even though it holds an elapsed time.
-            // Its help text shows the interval form "00001201000230.000000 000".
-            return this.wmi2String(this.getAsDatetime("PasswordAge"));
+            // PasswordAge holds an elapsed time, in the interval form "00001201000230.000000:000"
+            // that its help text shows, so it is read as text and shown as a TimeSpan.
+            string age = this.getAsString("PasswordAge");
+            return this.wmiHasErrorOnGet ? this.wmiErrorOnGet : ManagementDateTimeConverter.ToTimeSpan(age).ToString();
         }
 
         public string PasswordExpires()

@@ -517,17 +517,18 @@ namespace WmiWin32Class
         }
         public string FreePhysicalMemory()
         {
-            // The value is read twice: once for the raw kilobyte count and once for the bracketed
-            // text from getCapacidade. The other kilobyte-sized getters follow the same pattern.
-            return wmi2String(getAsUint64("FreePhysicalMemory")) + "in kilobytes (" + getCapacidade(getAsUint64("FreePhysicalMemory")) + ")";
+            // The value is read twice: once for the raw kilobyte count and once, in bytes, for the
+            // bracketed text from getCapacidade. The other kilobyte-sized getters follow the same
+            // pattern.
+            return wmi2String(getAsUint64("FreePhysicalMemory")) + "in kilobytes (" + getCapacidade(getAsUint64("FreePhysicalMemory") * 1024) + ")";
         }
         public string FreeSpaceInPagingFiles()
         {
-            return wmi2String(getAsUint64("FreeSpaceInPagingFiles")) + "in kilobytes (" + getCapacidade(getAsUint64("FreeSpaceInPagingFiles")) + ")";
+            return wmi2String(getAsUint64("FreeSpaceInPagingFiles")) + "in kilobytes (" + getCapacidade(getAsUint64("FreeSpaceInPagingFiles") * 1024) + ")";
         }
         public string FreeVirtualMemory()
         {
-            return wmi2String(getAsUint64("FreeVirtualMemory")) + "in kilobytes (" + getCapacidade(getAsUint64("FreeVirtualMemory")) + ")";
+            return wmi2String(getAsUint64("FreeVirtualMemory")) + "in kilobytes (" + getCapacidade(getAsUint64("FreeVirtualMemory") * 1024) + ")";
         }
         public string InstallDate()
         {
@@ -560,7 +561,7 @@ namespace WmiWin32Class
         }
         public string MaxProcessMemorySize()
         {
-            return wmi2String(getAsUint64("MaxProcessMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("MaxProcessMemorySize")) + ")";
+            return wmi2String(getAsUint64("MaxProcessMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("MaxProcessMemorySize") * 1024) + ")";
         }
         public string MUILanguages()
         {
@@ -687,15 +688,15 @@ namespace WmiWin32Class
         }
         public string TotalSwapSpaceSize()
         {
-            return wmi2String(getAsUint64("TotalSwapSpaceSize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalSwapSpaceSize")) + ")";
+            return wmi2String(getAsUint64("TotalSwapSpaceSize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalSwapSpaceSize") * 1024) + ")";
         }
         public string TotalVirtualMemorySize()
         {
-            return wmi2String(getAsUint64("TotalVirtualMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalVirtualMemorySize")) + ")";
+            return wmi2String(getAsUint64("TotalVirtualMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalVirtualMemorySize") * 1024) + ")";
         }
         public string TotalVisibleMemorySize()
         {
-            return wmi2String(getAsUint64("TotalVisibleMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalVisibleMemorySize")) + ")";
+            return wmi2String(getAsUint64("TotalVisibleMemorySize")) + "in kilobytes (" + getCapacidade(getAsUint64("TotalVisibleMemorySize") * 1024) + ")";
         }
         public string Version()
         {

@@ -913,10 +913,11 @@ namespace WmiWin32Class
         }
         public string MaxSizeSupported()
         {
-            // The property is read twice and the cast widens it from uint to ulong without loss.
+            // The property is read twice and the cast widens it from uint to ulong without loss;
+            // getCapacidade takes bytes, so the kilobytes are multiplied by 1024.
             // The text is joined directly after the value, so any spacing between them comes only
             // from what wmi2String returns.
-            return wmi2String(getAsUint32("MaxSizeSupported")) + "in kilobytes (" + getCapacidade((ulong)(getAsUint32("MaxSizeSupported"))) +")";
+            return wmi2String(getAsUint32("MaxSizeSupported")) + "in kilobytes (" + getCapacidade((ulong)(getAsUint32("MaxSizeSupported")) * 1024) +")";
         }
         public string MimeTypesSupported()
         {

@@ -199,8 +199,8 @@ namespace WmiWin32Class
         public string PelsHeight() { return this.wmi2String(this.getAsUint32("PelsHeight")); }
         public string PelsWidth() { return this.wmi2String(this.getAsUint32("PelsWidth")); }
         /// <summary>
-        /// The value is read as an unsigned 32-bit number, while the table keys are the strings
-        /// "-1" to "-4".
+        /// The value is read as an unsigned 32-bit number, so -3 arrives as 4294967293; map2String
+        /// finds it under the string key "-3".
         /// </summary>
         public string PrintQuality() { return this.map2String(this.getAsUint32("PrintQuality"), getMap("PrintQuality")); }
         public string Scale() { return this.wmi2String(this.getAsUint32("Scale")); }

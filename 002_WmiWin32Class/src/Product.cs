@@ -79,12 +79,11 @@ namespace WmiWin32Class
 
             // Algumas versões tem como retorno String e outras Sint16
             mapInstallState["-6"] = "Bad Configuration";
-            // These negative codes are stored as string keys, so they only match when the value
-            // arrives as a string such as "-2". An Int16 value of -2 would not find them.
+            // These negative codes are stored as string keys; map2String finds them for an Int16
+            // value of -2 too.
             mapInstallState["-2"] = "Invalid Argument";
             mapInstallState["-1"] = "Unknown Package";
-            // These keys are Int16 to match getAsSint16 in InstallState(). A string value such as
-            // "5" would not match them.
+            // These keys are Int16 to match getAsSint16 in InstallState().
             mapInstallState[(Int16)1] = "Advertised";
             mapInstallState[(Int16)2] = "Absent";
             mapInstallState[(Int16)5] = "Installed";
@@ -176,9 +175,8 @@ namespace WmiWin32Class
         }
 
         /// <summary>
-        /// The value is read as a signed 16-bit number, so negative codes keep their sign. How that
-        /// value compares with the string keys "-6", "-2" and "-1" depends on what getAsSint16
-        /// returns.
+        /// The value is read as a signed 16-bit number, so negative codes keep their sign and find
+        /// the string keys "-6", "-2" and "-1".
         /// </summary>
         public string InstallState()
         {

@@ -73,8 +73,7 @@ namespace WmiWin32Class
             mapStartMode["Boot"] = "Device driver started by the operating system loader (valid only for driver services).";
             mapStartMode["System"] = "Device driver started by the operating system initialization process. This value is valid only for driver services.";
             mapStartMode["Auto"] = "Service to be started automatically by the service control manager during system startup.";
-            mapStartMode["Manual"] = "Service to be started by the Service Control Manager when a process calls the";
-            mapStartMode["StartService"] = "method.";
+            mapStartMode["Manual"] = "Service to be started by the Service Control Manager when a process calls the StartService method.";
             mapStartMode["Disabled"] = "Service that cannot be started.";
 
             // Explanations shown next to each property. The keys must match the names passed to

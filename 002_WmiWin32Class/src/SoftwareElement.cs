@@ -77,11 +77,11 @@ namespace WmiWin32Class
             mapPath[3] = "HKEY_USERS";
 
             // These are the life-cycle stages in order. Each state describes what is needed to
-            // reach the next one, from Deployable (1) through Running (4).
-            mapSoftwareElementState[1] = "Deployable";
-            mapSoftwareElementState[2] = "Installable";
-            mapSoftwareElementState[3] = "Executable";
-            mapSoftwareElementState[4] = "Running";
+            // reach the next one, from Deployable (0) through Running (3).
+            mapSoftwareElementState[0] = "Deployable";
+            mapSoftwareElementState[1] = "Installable";
+            mapSoftwareElementState[2] = "Executable";
+            mapSoftwareElementState[3] = "Running";
 
             // Value 1 (Other) means the real system is described in OtherTargetOS. For every other
             // value, OtherTargetOS is null.
@@ -244,12 +244,12 @@ namespace WmiWin32Class
         }
 
         /// <summary>
-        /// Path goes through the registry-root table. Its value can also be an ordinary file path,
-        /// not only a registry path.
+        /// Path is shown as it is: an ordinary file path, or a registry path whose root is one of
+        /// the numbers in the registry-root table.
         /// </summary>
         public string Path()
         {
-            return map2String(getAsString("Path"),getMap("Path"));
+            return wmi2String(getAsString("Path"));
         }
 
         public string SerialNumber()

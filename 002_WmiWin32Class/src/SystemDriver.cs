@@ -213,18 +213,17 @@ namespace WmiWin32Class {
             mapErrorControl["Unknown"] =
                 "Cause of the failure is unknown.";
 
-            // mapStartMode is filled with the same keys and texts as mapErrorControl, so a
-            // StartMode value only gets a description when it equals one of these five words.
-            mapStartMode["Ignore"] =
-                "User is not notified.";
-            mapStartMode["Normal"] =
-                "User is notified.";
-            mapStartMode["Severe"] =
-                "System is restarted with the last-known-good configuration.";
-            mapStartMode["Critical"] =
-                "System attempts to restart with a good configuration.";
-            mapStartMode["Unknown"] =
-                "Cause of the failure is unknown.";
+            // The keys match the StartMode strings WMI reports, as in Service.
+            mapStartMode["Boot"] =
+                "Device driver started by the operating system loader (valid only for driver services).";
+            mapStartMode["System"] =
+                "Device driver started by the operating system initialization process. This value is valid only for driver services.";
+            mapStartMode["Auto"] =
+                "Service to be started automatically by the service control manager during system startup.";
+            mapStartMode["Manual"] =
+                "Service to be started by the Service Control Manager when a process calls the StartService method.";
+            mapStartMode["Disabled"] =
+                "Service that cannot be started.";
 
             // Fonte: http://msdn.microsoft.com/en-us/library/windows/
             // desktop/aa394418(v=vs.85).aspx

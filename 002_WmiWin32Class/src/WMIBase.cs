@@ -500,21 +500,32 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                // The key is converted to Int32 here and in the 16-bit overloads, so the map must
-                // use int keys; for bytes it must use Int16 keys, and for Int64 it must use long
-                // keys.
-                return (string.Format("({0})-{1}", intStr, map[Convert.ToInt32(intStr)]));
+                // mapText finds the code here and in the 16-bit and byte overloads whether the
+                // map's keys are ints, of the code's own type or signed text; for Int64 the map
+                // must use long keys.
+                return (string.Format("({0})-{1}", intStr, mapText(map, intStr)));
 
 
             }
             else return (wmiErrorOnGet);
 
         }
+        /// <summary>
+        /// The text of a code, whatever the type of the map's keys: an int key, a key of the
+        /// code's own type, or the code as signed text ("-1"); a uint32 code 4294967295 stands
+        /// for -1.
+        /// </summary>
+        protected object mapText(Hashtable map, object code)
+        {
+            int key = unchecked((int)Convert.ToInt64(code));
+            return map[key] ?? map[code] ?? map[key.ToString()];
+        }
+
         protected string map2String(UInt32[] str, Hashtable map)
         {
             if (!wmiHasErrorOnGet)
             {
-                return (string.Join(", ", new List<UInt32>(str).ConvertAll(s => "(" + s + ")-" + map[Convert.ToInt32(s)])));
+                return (string.Join(", ", new List<UInt32>(str).ConvertAll(s => "(" + s + ")-" + mapText(map, s))));
 
             }
             else return (wmiErrorOnGet);
@@ -584,7 +595,7 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                return (string.Format("({0})-{1}", intStr, map[Convert.ToInt32(intStr)]));
+                return (string.Format("({0})-{1}", intStr, mapText(map, intStr)));
 
 
             }
@@ -595,7 +606,7 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                return (string.Format("({0})-{1}", intStr, map[Convert.ToInt32(intStr)]));
+                return (string.Format("({0})-{1}", intStr, mapText(map, intStr)));
 
 
             }
@@ -606,7 +617,7 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                return (string.Join(", ", new List<ushort>(str).ConvertAll(s => "(" + s + ")-" + map[Convert.ToInt32(s)])));
+                return (string.Join(", ", new List<ushort>(str).ConvertAll(s => "(" + s + ")-" + mapText(map, s))));
 
 
             }
@@ -677,7 +688,7 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                return (string.Format("({0})-{1}", intStr, map[Convert.ToInt16(intStr)]));
+                return (string.Format("({0})-{1}", intStr, mapText(map, intStr)));
 
 
             }
@@ -736,13 +747,11 @@ namespace WmiWin32Class
 
         public DateTime[] getAsArrayDateTime(string itemWmi)
         {
-            // No "[]" is passed, so on failure the placeholder is a single string, not an array,
-            // and this cast throws.
-            Object[] ob = (Object[])wmi2obj(itemWmi, typeof(DateTime), "");
+            // WMI gives the dates as DMTF strings, and on failure the placeholder is a one-element
+            // array holding cDateTime; each is converted to a DateTime.
+            Object[] ob = (Object[])wmi2obj(itemWmi, typeof(DateTime), "[]");
 
-             DateTime[] todate= new DateTime [ob.Length];
-
-            ob.CopyTo(todate, 0);
+             DateTime[] todate = Array.ConvertAll(ob, o => ManagementDateTimeConverter.ToDateTime(o.ToString()));
             
             return (todate);
         }
@@ -776,10 +785,9 @@ namespace WmiWin32Class
 
         public Boolean getAsBoolean(string itemWmi) { return ((Boolean)wmi2obj(itemWmi, typeof(Boolean), "")); }
         /// <summary>
-        /// No "[]" is passed, so on failure the placeholder is a single Boolean and the cast to an
-        /// array throws.
+        /// On failure this returns a one-element array holding cBool.
         /// </summary>
-        public Boolean[] getAsArrayBoolean(string itemWmi) { return ((Boolean[])wmi2obj(itemWmi, typeof(Boolean), "")); }
+        public Boolean[] getAsArrayBoolean(string itemWmi) { return ((Boolean[])wmi2obj(itemWmi, typeof(Boolean), "[]")); }
         
 
 
@@ -812,10 +820,9 @@ namespace WmiWin32Class
       
 
         /// <summary>
-        /// No "[]" is passed, so on failure the placeholder is the string "??obj" and this cast
-        /// throws.
+        /// On failure this returns a one-element array holding "??obj[]".
         /// </summary>
-        public Object[] getAsArrayObject(string itemWmi) { return ((Object[])wmi2obj(itemWmi, typeof(Object), "")); }
+        public Object[] getAsArrayObject(string itemWmi) { return ((Object[])wmi2obj(itemWmi, typeof(Object), "[]")); }
         public Object getAsObject(string itemWmi) { return ((Object)wmi2obj(itemWmi, typeof(Object), "")); }
 
 
@@ -1190,9 +1197,9 @@ namespace WmiWin32Class
         public Boolean getMO(int ix)
         {
 
-            // Returns false once ix reaches count-1, so with count 5 only indexes 0 to 3 load; the
-            // last row is never reached here, and a count of 0 or 1 loads nothing.
-            if (ix >= (count-1)) return (false);
+            // Returns false once ix reaches count, so with count 5 indexes 0 to 4 load, and a
+            // count of 0 loads nothing.
+            if (ix >= count) return (false);
             // The increment on ix only changes the local copy; the shared index is advanced by
             // getNextMO, not here.
             string key = string.Format("L{0}", ix++);

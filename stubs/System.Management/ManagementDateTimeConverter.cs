@@ -1,5 +1,5 @@
 // Stand-in for WMI (System.Management): DMTF date conversion, yyyymmddHHMMSS.mmmmmmsUUU with UUU
-// the offset from UTC in minutes.
+// the offset from UTC in minutes, and intervals, ddddddddHHMMSS.mmmmmm:000.
 using System.Globalization;
 
 namespace System.Management
@@ -36,6 +36,18 @@ namespace System.Management
                 .AddTicks(n(15, 6) * 10L);
             int utcOffset = (d[21] == '-' ? -1 : 1) * n(22, 3);
             return date.AddMinutes(OffsetMinutes(date) - utcOffset);
+        }
+
+        /// <summary>
+        /// A DMTF interval, ddddddddHHMMSS.mmmmmm:000, as a TimeSpan; anything else throws.
+        /// </summary>
+        public static TimeSpan ToTimeSpan(string dmtfInterval)
+        {
+            string d = dmtfInterval ?? "";
+            if (!System.Text.RegularExpressions.Regex.IsMatch(d, @"^\d{14}\.\d{6}:000$"))
+                throw new ArgumentOutOfRangeException("dmtfInterval", dmtfInterval, "Not a DMTF interval");
+            Func<int, int, int> n = (start, length) => int.Parse(d.Substring(start, length), CultureInfo.InvariantCulture);
+            return new TimeSpan(n(0, 8), n(8, 2), n(10, 2), n(12, 2)) + TimeSpan.FromTicks(n(15, 6) * 10L);
         }
     }
 }
