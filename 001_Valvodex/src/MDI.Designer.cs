@@ -210,6 +210,7 @@ namespace Valvodex
             this.Controls.Add(statusStrip1);
             this.Controls.Add(MenuStrip1);
             this.IsMdiContainer = true;
+            this.MainMenuStrip = MenuStrip1;
             this.Name = "MDI";
             this.Text = "PELVIVO - Computer Management Console";
             MenuStrip1.ResumeLayout(false);

@@ -16,8 +16,9 @@ namespace Valvodex.Tests
             Assert.True(mdi.IsMdiContainer);
             var menu = mdi.Controls.OfType<MenuStrip>().Single();
             Assert.Equal(new[] { "&Arquivo", "VNC", "O&pções", "Janelas" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
-            Assert.Same(Ui.Menu(mdi, "ToolsToolStripMenuItem"), menu.MdiWindowListItem);
             Assert.Single(mdi.Controls.OfType<StatusStrip>());
+            Ui.Menu(mdi, "configuraçõesToolStripMenuItem").PerformClick();
+            Assert.Equal(new[] { "&1 Configurações" }, Ui.Menu(mdi, "ToolsToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
             bool closed = false;
             mdi.FormClosed += (s, e) => closed = true;
