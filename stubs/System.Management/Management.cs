@@ -44,7 +44,7 @@ namespace System.Management
     public class ObjectQuery
     {
         public ObjectQuery(string query) { QueryString = query; }
-        public string QueryString { get; set; }
+        public string QueryString { get; private set; }
     }
 
     public class SelectQuery : ObjectQuery
@@ -54,9 +54,8 @@ namespace System.Management
 
     public class PropertyData
     {
-        internal PropertyData(string name, object value) { Name = name; Value = value; }
-        public string Name { get; private set; }
-        public object Value { get; set; }
+        internal PropertyData(object value) { Value = value; }
+        public object Value { get; private set; }
     }
 
     public class PropertyDataCollection
@@ -73,7 +72,7 @@ namespace System.Management
             {
                 object value;
                 values.TryGetValue(name, out value);
-                return new PropertyData(name, value);
+                return new PropertyData(value);
             }
         }
     }
@@ -171,7 +170,6 @@ namespace System.Management
     {
         readonly List<ManagementObject> items;
         internal ManagementObjectCollection(List<ManagementObject> items) { this.items = items; }
-        public int Count { get { return items.Count; } }
         public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
     }
 
