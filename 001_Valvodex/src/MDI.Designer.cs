@@ -127,7 +127,7 @@ namespace Valvodex
             // ExitToolStripMenuItem
             // 
             ExitToolStripMenuItem.Name = "ExitToolStripMenuItem";
-            ExitToolStripMenuItem.ShortcutKeys = ((Keys)((Keys.Control | Keys.X)));
+            ExitToolStripMenuItem.ShortcutKeys = ((Keys)((Keys.Alt | Keys.F4)));
             ExitToolStripMenuItem.Size = new System.Drawing.Size(191, 22);
             ExitToolStripMenuItem.Text = "Sai&r";
             ExitToolStripMenuItem.Click += new EventHandler(this.ExitToolStripMenuItem_Click);
@@ -264,8 +264,10 @@ namespace Valvodex
             Process java = new Process();
             java.EnableRaisingEvents = false;
             java.StartInfo.FileName = "java.exe";
-            java.StartInfo.Arguments = String.Format(@"-jar tightvnc-jviewer.jar -port={0} -Xms512m -Xmx1024m", this.mus.Porta);
+            java.StartInfo.Arguments = String.Format(@"-Xms512m -Xmx1024m -jar tightvnc-jviewer.jar -port={0}", this.mus.Porta);
             java.Start();
+            // Java goes on by itself; only this handle on it is released.
+            java.Dispose();
         }
 
         private void configuraçõesToolStripMenuItem_Click(object sender, EventArgs e)

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -24,6 +26,23 @@ namespace Valvodex.Tests
             mdi.FormClosed += (s, e) => closed = true;
             Ui.Menu(mdi, "ExitToolStripMenuItem").PerformClick();
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void CtrlXInAChildTextBoxIsLeftToTheTextBox()
+        {
+            var mdi = new MDI();
+            mdi.Show();
+            bool closed = false;
+            mdi.FormClosed += (s, e) => closed = true;
+            Ui.Menu(mdi, "NewToolStripMenuItem").PerformClick();
+            var box = Ui.Find<TextBox>(mdi.MdiChildren.Single(), "txtComputador");
+            var msg = Message.Create(box.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero);
+            object[] args = { msg, Keys.Control | Keys.X };
+            var processCmdKey = typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic);
+            Assert.False((bool)processCmdKey.Invoke(box, args));
+            Assert.False(closed);
+            mdi.Close();
         }
     }
 }

@@ -132,7 +132,7 @@ namespace Valvodex.Tests
                 var watch = Stopwatch.StartNew();
                 while (!File.Exists(output) && watch.ElapsedMilliseconds < 10000) System.Threading.Thread.Sleep(50);
                 System.Threading.Thread.Sleep(100);
-                Assert.StartsWith("-jar tightvnc-jviewer.jar -port=" + store["Porta"] + " ", File.ReadAllText(output));
+                Assert.Equal("-Xms512m -Xmx1024m -jar tightvnc-jviewer.jar -port=" + store["Porta"], File.ReadAllText(output).Trim());
             }
             finally
             {
