@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Linq;
+using System.Management;
 using System.Windows.Forms;
 using WmiWin32Class;
 
@@ -195,7 +196,8 @@ namespace MyBaseForms
         }
 
         /// <summary>
-        /// Raised on WMI's thread when the query completes: the rows are added on the window's.
+        /// Raised on WMI's thread when the query completes: the rows are added on the window's. A
+        /// query that failed leaves the error that btnPesquisar_Click shows.
         /// </summary>
         private void wmi_addLinesToListview(object sender, EventArgs e)
         {
@@ -204,6 +206,7 @@ namespace MyBaseForms
                 this.BeginInvoke(new EventHandler(this.wmi_addLinesToListview), sender, e);
                 return;
             }
+            if (((CompletedEventArgs)e).Status != ManagementStatus.NoError) return;
             WMIBase wmi = (WMIBase)sender;
             int n = 0;
             lvPropriedades.BeginUpdate();

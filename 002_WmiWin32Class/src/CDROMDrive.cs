@@ -159,7 +159,7 @@ namespace WmiWin32Class
             mapFileSystemFlagsEx[256] = "The file system supports the remote storage of files.";
             mapFileSystemFlagsEx[16384] = "The file system supports file names that are longer than eight characters.";
             mapFileSystemFlagsEx[32768] = "The specified disk volume is a compressed volume, for example, a DougbleSpace volume.";
-            mapFileSystemFlagsEx[524289] = "The specified volume is read-only.";
+            mapFileSystemFlagsEx[524288] = "The specified volume is read-only.";
             mapFileSystemFlagsEx[65536] = "The file system supports object identifiers.";
             mapFileSystemFlagsEx[131072] = "The file system supports the Encrypted File System (EFS).";
             mapFileSystemFlagsEx[262144] = "The file system supports named streams.Example: 0";
@@ -278,7 +278,7 @@ namespace WmiWin32Class
         /// kept only for FileSystemFlagsEx.
         /// </summary>
         public String FileSystemFlags() { return wmi2String(getAsUint16("FileSystemFlags")); }
-        public String FileSystemFlagsEx() { return map2String(getAsUint32("FileSystemFlagsEx"), getMap("FileSystemFlagsEx")); }
+        public String FileSystemFlagsEx() { return flags2String(getAsUint32("FileSystemFlagsEx"), getMap("FileSystemFlagsEx")); }
         public String Id() { return wmi2String(getAsString("Id")); }
         public String InstallDate() { return wmi2String(getAsDatetime("InstallDate")); }
         public String LastErrorCode() { return wmi2String(getAsUint32("LastErrorCode")); }

@@ -153,7 +153,7 @@ namespace WmiWin32Class
         /// </summary>
         public string AuthorizationFlags()
         {
-            return this.map2String(this.getAsUint32("AuthorizationFlags"), this.getMap("AuthorizationFlags"));
+            return this.flags2String(this.getAsUint32("AuthorizationFlags"), this.getMap("AuthorizationFlags"));
         }
 
         public string BadPasswordCount()
@@ -191,7 +191,7 @@ namespace WmiWin32Class
         /// </summary>
         public string Flags()
         {
-            return this.map2String(this.getAsUint32("Flags"), this.getMap("Flags"));
+            return this.flags2String(this.getAsUint32("Flags"), this.getMap("Flags"));
         }
 
         public string FullName()

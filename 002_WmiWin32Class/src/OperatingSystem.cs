@@ -606,9 +606,9 @@ namespace WmiWin32Class
         }
         public string OSProductSuite()
         {
-                // The value is read as one number and looked up as a whole in the single-bit
+                // The value combines flags, so each bit that is set is looked up in the single-bit
                 // table.
-                return map2String(getAsUint32("OSProductSuite"), getMap("OSProductSuite"));
+                return flags2String(getAsUint32("OSProductSuite"), getMap("OSProductSuite"));
         }
         public string OSType()
         {
@@ -670,9 +670,9 @@ namespace WmiWin32Class
         }
         public string SuiteMask()
         {
-                // The value is read as one number and looked up as a whole in the single-bit
+                // The value combines flags, so each bit that is set is looked up in the single-bit
                 // table.
-                return map2String(getAsUint32("SuiteMask"), getMap("SuiteMask"));
+                return flags2String(getAsUint32("SuiteMask"), getMap("SuiteMask"));
         }
         public string SystemDevice()
         {

@@ -705,9 +705,9 @@ namespace WmiWin32Class
         #region Funções públicas, todas String getPROPERTIES()
         public string Attributes()
         {
-            // Attributes is the only bitmap property. It is read as 32-bit and passed with the
-            // bit-keyed table.
-            return map2String(getAsUint32("Attributes"), getMap("Attributes"));
+            // Attributes is the only bitmap property. It is read as 32-bit and each bit that is set
+            // is looked up in the bit-keyed table.
+            return flags2String(getAsUint32("Attributes"), getMap("Attributes"));
         }
         public string Availability()
         {

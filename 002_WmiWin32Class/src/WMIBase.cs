@@ -37,6 +37,7 @@ namespace WmiWin32Class
 
         // -------
         private Boolean isCompleted;
+        private ManagementStatus completedStatus;
         protected Object wmiObjectOK;
         public Boolean wmiHasErrorOnGet;
         // --
@@ -506,6 +507,22 @@ namespace WmiWin32Class
                 return (string.Format("({0})-{1}", intStr, mapText(map, intStr)));
 
 
+            }
+            else return (wmiErrorOnGet);
+
+        }
+        /// <summary>
+        /// For a property that combines single-bit flags: the text of each bit that is set, in
+        /// order, for example "(272)-Terminal, Single User".
+        /// </summary>
+        protected string flags2String(UInt32 intStr, Hashtable map)
+        {
+            if (!wmiHasErrorOnGet)
+            {
+                List<String> texts = new List<String>();
+                for (UInt32 bit = 1; bit != 0; bit <<= 1)
+                    if ((intStr & bit) != 0 && mapText(map, bit) != null) texts.Add(mapText(map, bit).ToString());
+                return (string.Format("({0})-{1}", intStr, string.Join(", ", texts)));
             }
             else return (wmiErrorOnGet);
 
@@ -1016,7 +1033,8 @@ namespace WmiWin32Class
             // Check for error
             if (Convert.ToUInt32(outParams["ReturnValue"]) == 0)
             {
-                String[] names = outParams["sNames"] as String[];
+                // A key with no named values gives no name list at all.
+                String[] names = outParams["sNames"] as String[] ?? new String[0];
                 int[] types = outParams["Types"] as int[];
 
                 // get the value type for the Name the user requested
@@ -1090,6 +1108,9 @@ namespace WmiWin32Class
                 // isCompleted must be cleared after the wait so the next asynchronous query blocks
                 // again; without Reset a second call would return at once.
                 Reset();
+                srch.Dispose();
+                // A query that completes with an error status fails like one that throws.
+                if (completedStatus != ManagementStatus.NoError) throw new ManagementException(completedStatus.ToString());
                 wmiHasErrorOnGet = false;
 
                 wmiErrorOnGet = "";
@@ -1123,11 +1144,13 @@ namespace WmiWin32Class
         }
 
         /// <summary>
-        /// Runs on the completion callback, which sets the flag the waiting loop in getInfo polls,
-        /// resets the row index and passes the CompletedEventArgs on to the list view handler.
+        /// Runs on the completion callback, which keeps the query's status, sets the flag the
+        /// waiting loop in getInfo polls, resets the row index and passes the CompletedEventArgs on
+        /// to the list view handler.
         /// </summary>
         private void Done(object sender, CompletedEventArgs obj)
         {
+            completedStatus = obj.Status;
             isCompleted = true;
             index = 0;
             if (addLinesToListview != null)
@@ -1162,12 +1185,14 @@ namespace WmiWin32Class
 
 
                 ObjectQuery query = new ObjectQuery(select);
-                ManagementObjectSearcher search = new ManagementObjectSearcher(scope, query);
-                queryCollection = from x in search.Get().Cast<ManagementObject>() select x;
+                // The results are copied into a list, so the searcher and its collection can be
+                // released here.
+                using (ManagementObjectSearcher search = new ManagementObjectSearcher(scope, query))
+                using (ManagementObjectCollection results = search.Get())
+                    queryCollection = (from x in results.Cast<ManagementObject>() select x).ToList();
 
 
 
-                // Counting runs the whole query, and FirstOrDefault enumerates it again.
                 count = queryCollection.Count();
                 mo = queryCollection.FirstOrDefault();
                 index = 0;

@@ -10,9 +10,13 @@ namespace System.Management
 
     public enum AuthenticationLevel { Unchanged = -1, Default = 0, None, Connect, Call, Packet, PacketIntegrity, PacketPrivacy }
 
+    public enum ManagementStatus { NoError = 0, Failed = -2147217407, InvalidQuery = -2147217385 }
+
     public class ManagementException : Exception
     {
-        public ManagementException(string message) : base(message) { }
+        public ManagementException(string message) : this(message, ManagementStatus.Failed) { }
+        internal ManagementException(string message, ManagementStatus status) : base(message) { Status = status; }
+        internal ManagementStatus Status { get; private set; }
     }
 
     public class ConnectionOptions
@@ -136,8 +140,9 @@ namespace System.Management
             }
             if (methodName == "EnumValues")
             {
-                outParams["sNames"] = key.Select(v => v.Name).ToArray();
-                outParams["Types"] = key.Select(v => v.Type).ToArray();
+                // As in WMI, a key with no values gives null lists, not empty ones.
+                outParams["sNames"] = key.Count == 0 ? null : key.Select(v => v.Name).ToArray();
+                outParams["Types"] = key.Count == 0 ? null : key.Select(v => v.Type).ToArray();
                 outParams["ReturnValue"] = 0u;
                 return outParams;
             }
@@ -166,11 +171,18 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
-        readonly List<ManagementObject> items;
+        List<ManagementObject> items;
         internal ManagementObjectCollection(List<ManagementObject> items) { this.items = items; }
-        public IEnumerator GetEnumerator() { return items.GetEnumerator(); }
+
+        public IEnumerator GetEnumerator()
+        {
+            if (items == null) throw new ObjectDisposedException("ManagementObjectCollection");
+            return items.GetEnumerator();
+        }
+
+        public void Dispose() { items = null; }
     }
 
     public class ObjectReadyEventArgs : EventArgs
@@ -179,7 +191,11 @@ namespace System.Management
         public ManagementBaseObject NewObject { get; private set; }
     }
 
-    public class CompletedEventArgs : EventArgs { }
+    public class CompletedEventArgs : EventArgs
+    {
+        internal CompletedEventArgs(ManagementStatus status) { Status = status; }
+        public ManagementStatus Status { get; private set; }
+    }
 
     public delegate void ObjectReadyEventHandler(object sender, ObjectReadyEventArgs e);
 
@@ -190,15 +206,15 @@ namespace System.Management
         public event ObjectReadyEventHandler ObjectReady;
         public event CompletedEventHandler Completed;
 
-        internal void Deliver(List<ManagementObject> items)
+        internal void Deliver(List<ManagementObject> items, ManagementStatus status)
         {
             foreach (ManagementObject item in items)
                 if (ObjectReady != null) ObjectReady(this, new ObjectReadyEventArgs(item));
-            if (Completed != null) Completed(this, new CompletedEventArgs());
+            if (Completed != null) Completed(this, new CompletedEventArgs(status));
         }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : ComponentModel.Component
     {
         readonly ManagementScope scope;
         readonly ObjectQuery query;
@@ -221,12 +237,16 @@ namespace System.Management
         }
 
         /// <summary>
-        /// Raises ObjectReady once per instance and then Completed, on another thread, as WMI does.
+        /// Raises ObjectReady once per instance and then Completed, on another thread, as WMI does;
+        /// a query that fails completes with its error status.
         /// </summary>
         public void Get(ManagementOperationObserver watcher)
         {
-            List<ManagementObject> items = Run();
-            new Threading.Thread(() => watcher.Deliver(items)) { IsBackground = true }.Start();
+            List<ManagementObject> items = new List<ManagementObject>();
+            ManagementStatus status = ManagementStatus.NoError;
+            try { items = Run(); }
+            catch (ManagementException e) { status = e.Status; }
+            new Threading.Thread(() => watcher.Deliver(items, status)) { IsBackground = true }.Start();
         }
     }
 }

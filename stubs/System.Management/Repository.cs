@@ -166,7 +166,7 @@ namespace System.Management
             var m = System.Text.RegularExpressions.Regex.Match(query.Trim(),
                 @"^(?:select\s+\*\s+from\s+)?(\w+)(?:\s+where\s+(\w+)\s*=\s*(?:'([^']*)'|""([^""]*)""|(\S+)))?$",
                 System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-            if (!m.Success) throw new ManagementException("Invalid query");
+            if (!m.Success) throw new ManagementException("Invalid query", ManagementStatus.InvalidQuery);
             string className = m.Groups[1].Value;
             string prop = m.Groups[2].Success ? m.Groups[2].Value : null;
             string value = m.Groups[3].Success ? m.Groups[3].Value : m.Groups[4].Success ? m.Groups[4].Value : m.Groups[5].Value;

@@ -78,6 +78,16 @@ namespace Valvodex.Tests
         }
 
         [Fact]
+        public void FlagValuesNameEachBitThatIsSet()
+        {
+            Repo.Write("[Win32_OperatingSystem]\nSuiteMask uint32 272\nOSProductSuite uint32 18\n");
+            var os = Repo.First(new WmiWin32Class.OperatingSystem());
+            Assert.Equal("(272)-Terminal, Single\u00A0User", os["SuiteMask"]);
+            Assert.Equal("(18)-Windows Server\u00A02008 Enterprise or Windows Server\u00A02003, Enterprise Edition is installed.Windows Server\u00A02003 and Windows\u00A0XP: Enterprise, " +
+                         "Terminal Services is installed.Windows Server\u00A02003 and Windows\u00A0XP: Terminal Services", os["OSProductSuite"]);
+        }
+
+        [Fact]
         public void ArrayGettersReadFilledValuesAndGivePlaceholdersForMissingOnes()
         {
             Repo.Write("[Win32_Printer]\nName string P\nTimes datetime[] 20240115093000.000000+000,20250101000000.000000+000\nFlags boolean[] True,False\n");

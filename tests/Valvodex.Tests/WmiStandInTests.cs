@@ -63,7 +63,7 @@ namespace Valvodex.Tests
         {
             Repo.Write("[StdRegProv HKEY_LOCAL_MACHINE\\SOFTWARE\\Teste]\nServidor REG_SZ PC01\n" +
                        "Caminho REG_EXPAND_SZ %SystemRoot%\\x\nLista REG_MULTI_SZ alfa,beta\n" +
-                       "Porta REG_DWORD 5901\nDados REG_BINARY 0A FF 10\n");
+                       "Porta REG_DWORD 5901\nDados REG_BINARY 0A FF 10\n[StdRegProv HKEY_LOCAL_MACHINE\\SOFTWARE\\Vazia]\n");
             var wmi = new WMIBase();
             var mc = new ManagementClass("\\\\127.0.0.1\\root\\default:StdRegProv");
             Func<string, object> get = name => wmi.GetValue(mc, Microsoft.Win32.RegistryHive.LocalMachine, "SOFTWARE\\Teste", name);
@@ -74,11 +74,12 @@ namespace Valvodex.Tests
             Assert.Equal(" 0A FF 10", get("Dados"));
             Assert.Null(get("Nenhum"));
             Assert.Null(wmi.GetValue(mc, Microsoft.Win32.RegistryHive.LocalMachine, "SOFTWARE\\Outra", "Porta"));
+            Assert.Null(wmi.GetValue(mc, Microsoft.Win32.RegistryHive.LocalMachine, "SOFTWARE\\Vazia", "Porta"));
             Assert.Null(wmi.GetValue(mc, Microsoft.Win32.RegistryHive.CurrentUser, "SOFTWARE\\Teste", "Porta"));
         }
 
         [Fact]
-        public void AComputerWithoutWmiGivesTheErrorAndNoRows()
+        public void AComputerWithoutWmiOrAFailedQueryGivesTheErrorAndNoRows()
         {
             Repo.Write("[Win32_Processor]\nDeviceID string CPU0\n");
             var wmi = new WMIBase();
@@ -87,6 +88,10 @@ namespace Valvodex.Tests
             Assert.StartsWith("Erro ", wmi.wmiErrorOnGet);
             Assert.Contains("RPC server is unavailable", wmi.wmiErrorOnGet);
             Assert.EndsWith("na pesquisa Win32_Processor", wmi.wmiErrorOnGet);
+
+            Assert.False(wmi.getInfo("SELECT * FROM Win32_Processor WHERE", "127.0.0.1"));
+            Assert.True(wmi.wmiHasErrorOnGet);
+            Assert.Equal("Erro InvalidQuery na pesquisa SELECT * FROM Win32_Processor WHERE", wmi.wmiErrorOnGet);
 
             var cpu = new Processor();
             cpu.getAllProperties("127.0.0.2");
