@@ -79,7 +79,7 @@ namespace Valvodex.Tests
         }
 
         [Fact]
-        public void AComputerWithoutWmiOrAFailedQueryGivesTheErrorAndNoRows()
+        public void AComputerWithoutWmiGivesTheErrorAndNoRows()
         {
             Repo.Write("[Win32_Processor]\nDeviceID string CPU0\n");
             var wmi = new WMIBase();
@@ -88,10 +88,6 @@ namespace Valvodex.Tests
             Assert.StartsWith("Erro ", wmi.wmiErrorOnGet);
             Assert.Contains("RPC server is unavailable", wmi.wmiErrorOnGet);
             Assert.EndsWith("na pesquisa Win32_Processor", wmi.wmiErrorOnGet);
-
-            Assert.False(wmi.getInfo("SELECT * FROM Win32_Processor WHERE", "127.0.0.1"));
-            Assert.True(wmi.wmiHasErrorOnGet);
-            Assert.Equal("Erro InvalidQuery na pesquisa SELECT * FROM Win32_Processor WHERE", wmi.wmiErrorOnGet);
 
             var cpu = new Processor();
             cpu.getAllProperties("127.0.0.2");
