@@ -519,10 +519,10 @@ namespace WmiWin32Class
         {
             if (!wmiHasErrorOnGet)
             {
-                List<String> texts = new List<String>();
+                List<object> texts = new List<object>();
                 for (UInt32 bit = 1; bit != 0; bit <<= 1)
-                    if ((intStr & bit) != 0 && mapText(map, bit) != null) texts.Add(mapText(map, bit).ToString());
-                return (string.Format("({0})-{1}", intStr, string.Join(", ", texts)));
+                    if ((intStr & bit) != 0) texts.Add(mapText(map, bit));
+                return (string.Format("({0})-{1}", intStr, string.Join(", ", texts.Where(t => t != null))));
             }
             else return (wmiErrorOnGet);
 
