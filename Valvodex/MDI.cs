@@ -13,7 +13,7 @@ namespace Valvodex
     {
         #region Windows Form Designer generated code
 
-        private MySettings mus = new MySettings(); 
+        private MySettings mySettings = new MySettings(); 
 
         [System.Diagnostics.DebuggerNonUserCode()]
             public MDI()
@@ -47,13 +47,13 @@ namespace Valvodex
         internal ToolStripSeparator ToolStripSeparator3;
         internal ToolStripSeparator toolStripSeparator4;
         internal ToolStripMenuItem ExitToolStripMenuItem;
-        internal ToolStripMenuItem ToolsToolStripMenuItem;
+        internal ToolStripMenuItem WindowsToolStripMenuItem;
         internal ToolStripMenuItem OptionsToolStripMenuItem;
         internal ToolStripSeparator ToolStripSeparator9;
         internal ToolStripSeparator ToolStripSeparator10;
         private StatusStrip statusStrip1;
         private ToolStripStatusLabel statusMensagens1;
-        private ToolStripMenuItem janelasToolStripMenuItem;
+        private ToolStripMenuItem vncToolStripMenuItem;
         private ToolStripMenuItem novaConexãoToolStripMenuItem;
         private ToolStripMenuItem novaConexãoBrowserToolStripMenuItem;
         private ToolStripMenuItem configuraçõesToolStripMenuItem;
@@ -71,14 +71,14 @@ namespace Valvodex
             ToolStripSeparator3 = new ToolStripSeparator();
             toolStripSeparator4 = new ToolStripSeparator();
             ExitToolStripMenuItem = new ToolStripMenuItem();
-            janelasToolStripMenuItem = new ToolStripMenuItem();
+            vncToolStripMenuItem = new ToolStripMenuItem();
             novaConexãoToolStripMenuItem = new ToolStripMenuItem();
             novaConexãoBrowserToolStripMenuItem = new ToolStripMenuItem();
             OptionsToolStripMenuItem = new ToolStripMenuItem();
             ToolStripSeparator9 = new ToolStripSeparator();
             ToolStripSeparator10 = new ToolStripSeparator();
             configuraçõesToolStripMenuItem = new ToolStripMenuItem();
-            ToolsToolStripMenuItem = new ToolStripMenuItem();
+            WindowsToolStripMenuItem = new ToolStripMenuItem();
             statusStrip1 = new StatusStrip();
             statusMensagens1 = new ToolStripStatusLabel();
             MenuStrip1.SuspendLayout();
@@ -89,9 +89,9 @@ namespace Valvodex
             // 
             MenuStrip1.BackColor = SystemColors.Control;
             MenuStrip1.Font = new Font("Microsoft Sans Serif", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-            MenuStrip1.Items.AddRange(new ToolStripItem[] {FileToolStripMenuItem, janelasToolStripMenuItem, OptionsToolStripMenuItem, ToolsToolStripMenuItem});
+            MenuStrip1.Items.AddRange(new ToolStripItem[] {FileToolStripMenuItem, vncToolStripMenuItem, OptionsToolStripMenuItem, WindowsToolStripMenuItem});
             MenuStrip1.Location = new System.Drawing.Point(0, 0);
-            MenuStrip1.MdiWindowListItem = ToolsToolStripMenuItem;
+            MenuStrip1.MdiWindowListItem = WindowsToolStripMenuItem;
             MenuStrip1.Name = "MenuStrip1";
             MenuStrip1.RenderMode = ToolStripRenderMode.Professional;
             MenuStrip1.Size = new System.Drawing.Size(953, 26);
@@ -132,14 +132,14 @@ namespace Valvodex
             ExitToolStripMenuItem.Text = "Sai&r";
             ExitToolStripMenuItem.Click += new EventHandler(this.ExitToolStripMenuItem_Click);
             // 
-            // janelasToolStripMenuItem
+            // vncToolStripMenuItem
             // 
-            janelasToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
+            vncToolStripMenuItem.DropDownItems.AddRange(new ToolStripItem[] {
                 this.novaConexãoToolStripMenuItem,
                 this.novaConexãoBrowserToolStripMenuItem});
-            janelasToolStripMenuItem.Name = "janelasToolStripMenuItem";
-            janelasToolStripMenuItem.Size = new System.Drawing.Size(51, 22);
-            janelasToolStripMenuItem.Text = "VNC";
+            vncToolStripMenuItem.Name = "vncToolStripMenuItem";
+            vncToolStripMenuItem.Size = new System.Drawing.Size(51, 22);
+            vncToolStripMenuItem.Text = "VNC";
             // 
             // novaConexãoToolStripMenuItem
             // 
@@ -179,11 +179,11 @@ namespace Valvodex
             configuraçõesToolStripMenuItem.Text = "Configurações";
             configuraçõesToolStripMenuItem.Click += new System.EventHandler(this.configuraçõesToolStripMenuItem_Click);
             // 
-            // ToolsToolStripMenuItem
+            // WindowsToolStripMenuItem
             // 
-            ToolsToolStripMenuItem.Name = "ToolsToolStripMenuItem";
-            ToolsToolStripMenuItem.Size = new System.Drawing.Size(71, 22);
-            ToolsToolStripMenuItem.Text = "Janelas";
+            WindowsToolStripMenuItem.Name = "WindowsToolStripMenuItem";
+            WindowsToolStripMenuItem.Size = new System.Drawing.Size(71, 22);
+            WindowsToolStripMenuItem.Text = "Janelas";
             // 
             // statusStrip1
             // 
@@ -252,10 +252,10 @@ namespace Valvodex
             MyVncDesktop win = new MyVncDesktop();
             win.Text = "VNC para computador remoto";
             win.MdiParent = this;
-            MyRemoteDesktop tightVNCViewerForm = new MyRemoteDesktop();
-            tightVNCViewerForm.Dock = DockStyle.Fill;
-            tightVNCViewerForm.porta = this.mus.Porta;
-            win.Controls.Add(tightVNCViewerForm);
+            MyRemoteDesktop remoteDesktop = new MyRemoteDesktop();
+            remoteDesktop.Dock = DockStyle.Fill;
+            remoteDesktop.porta = this.mySettings.Porta;
+            win.Controls.Add(remoteDesktop);
             win.Show();
         }
 
@@ -264,7 +264,7 @@ namespace Valvodex
             Process java = new Process();
             java.EnableRaisingEvents = false;
             java.StartInfo.FileName = "java.exe";
-            java.StartInfo.Arguments = String.Format(@"-Xms512m -Xmx1024m -jar tightvnc-jviewer.jar -port={0}", this.mus.Porta);
+            java.StartInfo.Arguments = String.Format(@"-Xms512m -Xmx1024m -jar tightvnc-jviewer.jar -port={0}", this.mySettings.Porta);
             java.Start();
             // Java goes on by itself; only this handle on it is released.
             java.Dispose();

@@ -9,7 +9,7 @@ namespace MyBaseForms
     /// </summary>
     public class frmSettings : Form
     {
-        private MySettings mus = new MySettings();
+        private MySettings mySettings = new MySettings();
 
         private Label lblPorta;
         private TextBox txtPorta;
@@ -20,7 +20,7 @@ namespace MyBaseForms
         public frmSettings()
         {
             InitializeComponent();
-            txtPorta.Text = mus.Porta.ToString();
+            txtPorta.Text = mySettings.Porta.ToString();
         }
 
         private void InitializeComponent()
@@ -98,8 +98,8 @@ namespace MyBaseForms
                 lblMensagem.Text = "Porta inválida: informe um número de 1 a 65535.";
                 return;
             }
-            mus.Porta = porta;
-            mus.Save();
+            mySettings.Porta = porta;
+            mySettings.Save();
             lblMensagem.ForeColor = SystemColors.ControlText;
             lblMensagem.Text = string.Format("Porta {0} salva.", porta);
         }

@@ -20,7 +20,7 @@ namespace Valvodex.Tests
             Assert.Equal(new[] { "&Arquivo", "VNC", "O&pções", "Janelas" }, menu.Items.Cast<ToolStripItem>().Select(i => i.Text));
             Assert.Single(mdi.Controls.OfType<StatusStrip>());
             Ui.Menu(mdi, "configuraçõesToolStripMenuItem").PerformClick();
-            Assert.Equal(new[] { "&1 Configurações" }, Ui.Menu(mdi, "ToolsToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "&1 Configurações" }, Ui.Menu(mdi, "WindowsToolStripMenuItem").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
 
             bool closed = false;
             mdi.FormClosed += (s, e) => closed = true;
