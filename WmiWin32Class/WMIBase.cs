@@ -27,7 +27,7 @@ namespace WmiWin32Class
         /// after 0001-01-01.
         /// </summary>
         protected String cDateTime = ManagementDateTimeConverter.ToDmtfDateTime(new DateTime(36500L));
-        protected Boolean cBool = Convert.ToBoolean("false");
+        protected Boolean cBool = false;
         public Hashtable mapObjects = new Hashtable();
         public Hashtable mapLines = new Hashtable();
         public string wmiErrorOnGet = "";
@@ -238,8 +238,7 @@ namespace WmiWin32Class
 
             foreach (System.Net.IPAddress s in ia)
             {
-               string ss= s.ToString();
-                return (ss);
+                return (s.ToString());
             }
             
 
@@ -294,7 +293,7 @@ namespace WmiWin32Class
         public string getCapacidade(double cap, string unidade, double divisior = 1.0)
         {
 
-            double pap = (double)cap / divisior;
+            double pap = cap / divisior;
             return (string.Format("{0:0.00} {1}", pap, unidade));
         }
 
@@ -768,9 +767,7 @@ namespace WmiWin32Class
             // array holding cDateTime; each is converted to a DateTime.
             Object[] ob = (Object[])wmi2obj(itemWmi, typeof(DateTime), "[]");
 
-             DateTime[] todate = Array.ConvertAll(ob, o => ManagementDateTimeConverter.ToDateTime(o.ToString()));
-            
-            return (todate);
+            return (Array.ConvertAll(ob, o => ManagementDateTimeConverter.ToDateTime(o.ToString())));
         }
 
         protected string wmi2String(DateTime date)
@@ -840,7 +837,7 @@ namespace WmiWin32Class
         /// On failure this returns a one-element array holding "??obj[]".
         /// </summary>
         public Object[] getAsArrayObject(string itemWmi) { return ((Object[])wmi2obj(itemWmi, typeof(Object), "[]")); }
-        public Object getAsObject(string itemWmi) { return ((Object)wmi2obj(itemWmi, typeof(Object), "")); }
+        public Object getAsObject(string itemWmi) { return (wmi2obj(itemWmi, typeof(Object), "")); }
 
 
         protected UInt32 getRegHive(Microsoft.Win32.RegistryHive hDefKey)
@@ -854,23 +851,23 @@ namespace WmiWin32Class
                     {
                         // These are the numeric hive handles that the registry provider methods
                         // take as hDefKey.
-                        return (unchecked(((UInt32)0x80000000)));
+                        return ((UInt32)RegHive.HKEY_CLASSES_ROOT);
                     }
                 case Microsoft.Win32.RegistryHive.CurrentUser:
                     {
-                        return (unchecked(((UInt32)0x80000001)));
+                        return ((UInt32)RegHive.HKEY_CURRENT_USER);
                     }
                 case Microsoft.Win32.RegistryHive.LocalMachine:
                     {
-                        return (unchecked(((UInt32)0x80000002)));
+                        return ((UInt32)RegHive.HKEY_LOCAL_MACHINE);
                     }
                 case Microsoft.Win32.RegistryHive.Users:
                     {
-                        return (unchecked(((UInt32)0x80000003)));
+                        return ((UInt32)RegHive.HKEY_USERS);
                     }
                 case Microsoft.Win32.RegistryHive.CurrentConfig:
                     {
-                        return (unchecked(((UInt32)0x80000005)));
+                        return ((UInt32)RegHive.HKEY_CURRENT_CONFIG);
                     }
                 default:
                     {
