@@ -21,38 +21,31 @@ namespace WmiWin32Class {
         }
 
         public string AcceptPause() {
-            string valorErrControl = wmi2String(getAsBoolean("AcceptPause"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("AcceptPause"));
         }
 
         public string AcceptStop() {
-            string valorErrControl = wmi2String(getAsBoolean("AcceptStop"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("AcceptStop"));
         }
 
         public string Caption() {
-            string valorErrControl = wmi2String(getAsString("Caption"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Caption"));
         }
 
         public string CreationClassName() {
-            string valorErrControl = wmi2String(getAsString("CreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("CreationClassName"));
         }
 
         public string Description() {
-            string valorErrControl = wmi2String(getAsString("Description"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Description"));
         }
 
         public string DesktopInteract() {
-            string valorErrControl = wmi2String(getAsBoolean("DesktopInteract"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("DesktopInteract"));
         }
 
         public string DisplayName() {
-            string valorErrControl = wmi2String(getAsString("DisplayName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("DisplayName"));
         }
 
         /// <summary>
@@ -61,45 +54,35 @@ namespace WmiWin32Class {
         /// </summary>
         public string ErrorControl() {
             string typeWmi = "ErrorControl";
-            string valorErrControl =
-                map2String(getAsString(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsString(typeWmi), getMap(typeWmi));
         }
 
         public string ExitCode() {
-            string valorErrControl = wmi2String(getAsUint32("ExitCode"));
-            return (valorErrControl);
+            return wmi2String(getAsUint32("ExitCode"));
         }
 
         public string InstallDate() {
-            string valorErrControl = wmi2String(getAsDatetime("InstallDate"));
-            return (valorErrControl);
+            return wmi2String(getAsDatetime("InstallDate"));
         }
 
         public string Name() {
-            string valorErrControl = wmi2String(getAsString("Name"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Name"));
         }
 
         public string PathName() {
-            string valorErrControl = wmi2String(getAsString("PathName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("PathName"));
         }
 
         public string ServiceSpecificExitCode() {
-            string valorErrControl =
-                wmi2String(getAsUint32("ServiceSpecificExitCode"));
-            return (valorErrControl);
+            return wmi2String(getAsUint32("ServiceSpecificExitCode"));
         }
 
         public string ServiceType() {
-            string valorErrControl = wmi2String(getAsString("ServiceType"));
-            return (valorErrControl);
+            return wmi2String(getAsString("ServiceType"));
         }
 
         public string Started() {
-            string valorErrControl = wmi2String(getAsBoolean("Started"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("Started"));
         }
 
         /// <summary>
@@ -108,35 +91,27 @@ namespace WmiWin32Class {
         /// </summary>
         public string StartMode() {
             string typeWmi = "StartMode";
-            string valorErrControl =
-                map2String(getAsString(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsString(typeWmi), getMap(typeWmi));
         }
 
         public string StartName() {
-            string valorErrControl = wmi2String(getAsString("StartName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("StartName"));
         }
 
         public string State() {
-            string valorErrControl = wmi2String(getAsString("State"));
-            return (valorErrControl);
+            return wmi2String(getAsString("State"));
         }
 
         public string Status() {
-            string valorErrControl = wmi2String(getAsString("Status"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Status"));
         }
 
         public string SystemCreationClassName() {
-            string valorErrControl =
-                wmi2String(getAsString("SystemCreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("SystemCreationClassName"));
         }
 
         public string SystemName() {
-            string valorErrControl = wmi2String(getAsString("SystemName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("SystemName"));
         }
 
         /// <summary>

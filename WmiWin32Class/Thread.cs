@@ -18,33 +18,27 @@ namespace WmiWin32Class {
         }
 
         public string Caption() {
-            string valorErrControl = wmi2String(getAsString("Caption"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Caption"));
         }
 
         public string CreationClassName() {
-            string valorErrControl = wmi2String(getAsString("CreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("CreationClassName"));
         }
 
         public string CSCreationClassName() {
-            string valorErrControl = wmi2String(getAsString("CSCreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("CSCreationClassName"));
         }
 
         public string CSName() {
-            string valorErrControl = wmi2String(getAsString("CSName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("CSName"));
         }
 
         public string Description() {
-            string valorErrControl = wmi2String(getAsString("Description"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Description"));
         }
 
         public string ElapsedTime() {
-            string valorErrControl = wmi2String(getAsUint64("ElapsedTime"));
-            return (valorErrControl);
+            return wmi2String(getAsUint64("ElapsedTime"));
         }
 
         /// <summary>
@@ -54,71 +48,55 @@ namespace WmiWin32Class {
         /// </summary>
         public string ExecutionState() {
             string typeWmi = "ExecutionState";
-            string valorErrControl =
-                map2String(getAsUint16(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsUint16(typeWmi), getMap(typeWmi));
         }
 
         public string Handle() {
-            string valorErrControl = wmi2String(getAsString("Handle"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Handle"));
         }
 
         public string InstallDate() {
-            string valorErrControl = wmi2String(getAsDatetime("InstallDate"));
-            return (valorErrControl);
+            return wmi2String(getAsDatetime("InstallDate"));
         }
 
         public string KernelModeTime() {
-            string valorErrControl = wmi2String(getAsUint64("KernelModeTime"));
-            return (valorErrControl);
+            return wmi2String(getAsUint64("KernelModeTime"));
         }
 
         public string Name() {
-            string valorErrControl = wmi2String(getAsString("Name"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Name"));
         }
 
         public string OSCreationClassName() {
-            string valorErrControl = wmi2String(getAsString("OSCreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("OSCreationClassName"));
         }
 
         public string OSName() {
-            string valorErrControl = wmi2String(getAsString("OSName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("OSName"));
         }
 
         public string Priority() {
-            string valorErrControl = wmi2String(getAsUint32("Priority"));
-            return (valorErrControl);
+            return wmi2String(getAsUint32("Priority"));
         }
 
         public string PriorityBase() {
-            string valorErrControl =
-                wmi2String(getAsUint32("PriorityBase"));
-            return (valorErrControl);
+            return wmi2String(getAsUint32("PriorityBase"));
         }
 
         public string ProcessCreationClassName() {
-            string valorErrControl =
-                wmi2String(getAsString("ProcessCreationClassName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("ProcessCreationClassName"));
         }
 
         public string ProcessHandle() {
-            string valorErrControl = wmi2String(getAsString("ProcessHandle"));
-            return (valorErrControl);
+            return wmi2String(getAsString("ProcessHandle"));
         }
 
         public string StartAddress() {
-            string valorErrControl = wmi2String(getAsUint32("StartAddress"));
-            return (valorErrControl);
+            return wmi2String(getAsUint32("StartAddress"));
         }
 
         public string Status() {
-            string valorErrControl = wmi2String(getAsString("Status"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Status"));
         }
 
         /// <summary>
@@ -127,9 +105,7 @@ namespace WmiWin32Class {
         /// </summary>
         public string ThreadState() {
             string typeWmi = "ThreadState";
-            string valorErrControl =
-                map2String(getAsUint32(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsUint32(typeWmi), getMap(typeWmi));
         }
 
         /// <summary>
@@ -139,9 +115,7 @@ namespace WmiWin32Class {
         /// </summary>
         public string ThreadWaitReason() {
             string typeWmi = "ThreadWaitReason";
-            string valorErrControl =
-                map2String(getAsUint32(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsUint32(typeWmi), getMap(typeWmi));
         }
 
         /// <summary>

@@ -22,74 +22,59 @@ namespace WmiWin32Class {
         /// </summary>
         public string AccountType() {
             string typeWmi = "AccountType";
-            string valorErrControl =
-                map2String(getAsUint32(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsUint32(typeWmi), getMap(typeWmi));
         }
 
         public string Caption() {
-            string valorErrControl = wmi2String(getAsString("Caption"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Caption"));
         }
 
         public string Description() {
-            string valorErrControl = wmi2String(getAsString("Description"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Description"));
         }
 
         public string Disabled() {
-            string valorErrControl = wmi2String(getAsBoolean("Disabled"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("Disabled"));
         }
 
         public string Domain() {
-            string valorErrControl = wmi2String(getAsString("Domain"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Domain"));
         }
 
         public string FullName() {
-            string valorErrControl = wmi2String(getAsString("FullName"));
-            return (valorErrControl);
+            return wmi2String(getAsString("FullName"));
         }
 
         public string InstallDate() {
-            string valorErrControl = wmi2String(getAsDatetime("InstallDate"));
-            return (valorErrControl);
+            return wmi2String(getAsDatetime("InstallDate"));
         }
 
         public string LocalAccount() {
-            string valorErrControl = wmi2String(getAsBoolean("LocalAccount"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("LocalAccount"));
         }
 
         public string Lockout() {
-            string valorErrControl = wmi2String(getAsBoolean("Lockout"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("Lockout"));
         }
 
         public string Name() {
-            string valorErrControl = wmi2String(getAsString("Name"));
-            return (valorErrControl);
+            return wmi2String(getAsString("Name"));
         }
 
         public string PasswordChangeable() {
-            string valorErrControl = wmi2String(getAsBoolean("PasswordChangeable"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("PasswordChangeable"));
         }
 
         public string PasswordExpires() {
-            string valorErrControl = wmi2String(getAsBoolean("PasswordExpires"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("PasswordExpires"));
         }
 
         public string PasswordRequired() {
-            string valorErrControl = wmi2String(getAsBoolean("PasswordRequired"));
-            return (valorErrControl);
+            return wmi2String(getAsBoolean("PasswordRequired"));
         }
 
         public string SID() {
-            string valorErrControl = wmi2String(getAsString("SID"));
-            return (valorErrControl);
+            return wmi2String(getAsString("SID"));
         }
 
         /// <summary>
@@ -99,9 +84,7 @@ namespace WmiWin32Class {
         /// </summary>
         public string SIDType() {
             string typeWmi = "SIDType";
-            string valorErrControl =
-                map2String(getAsUint8(typeWmi), getMap(typeWmi));
-            return (valorErrControl);
+            return map2String(getAsUint8(typeWmi), getMap(typeWmi));
         }
 
         /// <summary>
