@@ -106,7 +106,7 @@ namespace WmiWin32Class
 		{
 			// Throws if key is not one of the property names filled in initializeMaps, because the
 			// indexer returns null for an unknown key and ToString is then called on it.
-			return mapComments[(object)(key)].ToString();
+			return mapComments[key].ToString();
 		}
 		private Hashtable getMap(string typeWmi)
 		{
@@ -127,13 +127,13 @@ namespace WmiWin32Class
 		{
 			// Keys are boxed ints so lookups must also use boxed ints; a value boxed as another
 			// numeric type, such as ushort, is not equal to these keys and would not be found.
-			mapDeviceType[(object)(1)] = "Other";
-			mapDeviceType[(object)(2)] = "Unknown";
-			mapDeviceType[(object)(3)] = "Video";
-			mapDeviceType[(object)(4)] = "SCSI Controller";
-			mapDeviceType[(object)(5)] = "Ethernet";
-			mapDeviceType[(object)(6)] = "Token Ring";
-			mapDeviceType[(object)(7)] = "Sound";
+			mapDeviceType[1] = "Other";
+			mapDeviceType[2] = "Unknown";
+			mapDeviceType[3] = "Video";
+			mapDeviceType[4] = "SCSI Controller";
+			mapDeviceType[5] = "Ethernet";
+			mapDeviceType[6] = "Token Ring";
+			mapDeviceType[7] = "Sound";
 			// Every key here must match the key used in ToList and the WMI property name exactly,
 			// or getComment throws for that property.
 			mapComments["Caption"] = "Short description of the object. This property is inherited from CIM_ManagedSystemElement";
