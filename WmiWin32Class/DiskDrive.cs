@@ -594,8 +594,8 @@ namespace WmiWin32Class
             // count++ gives each incoming object the next key, such as L0, then L1, then L2. The
             // counter is not reset here, so numbering carries on across queries unless the base
             // class resets it.
-            string L = String.Format("L{0}", count++);
-            addMoToMapLine(L, obj.NewObject);
+            string key = String.Format("L{0}", count++);
+            addMoToMapLine(key, obj.NewObject);
         }
 
     }

@@ -487,13 +487,12 @@ namespace WmiWin32Class
         /// </summary>
         public override void MontaMapObjects(object sender, ObjectReadyEventArgs obj)
         {
-            int id;
             // Each arriving WMI object gets a key made from "L" and the running count, so the
             // first three adapters are stored as "L0", "L1" and "L2". count is incremented after
             // its value is used, so keys stay distinct only while nothing resets count between
             // results of the same query.
-            string ind = string.Format(@"L{0}", id = count++);
-            addMoToMapLine(ind, obj.NewObject);
+            string key = string.Format("L{0}", count++);
+            addMoToMapLine(key, obj.NewObject);
         }
 	}
 }

@@ -375,7 +375,7 @@ namespace WmiWin32Class
         /// </summary>
         public override void MontaMapObjects(object sender, ObjectReadyEventArgs obj)
         {
-            string key = "L" + String.Format("{0}", count++);
+            string key = String.Format("L{0}", count++);
             addMoToMapLine(key, obj.NewObject);
         }
     }

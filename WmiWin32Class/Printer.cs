@@ -1157,8 +1157,8 @@ namespace WmiWin32Class
         /// </summary>
         override public void MontaMapObjects(Object sender, ObjectReadyEventArgs obj)
         {
-            string attrNo = String.Format("L{0}", count++);
-            addMoToMapLine(attrNo, obj.NewObject);
+            string key = String.Format("L{0}", count++);
+            addMoToMapLine(key, obj.NewObject);
         }
         #endregion
     }
